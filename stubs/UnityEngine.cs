@@ -211,7 +211,7 @@ namespace UnityEngine
     {
         public AudioClip clip;
 
-        public void Play() => Console.WriteLine("sound: " + clip?.name);
+        public void Play() => PlayOneShot(clip);
 
         public void PlayOneShot(AudioClip clip) => Console.WriteLine("sound: " + clip?.name);
     }
