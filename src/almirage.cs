@@ -73,7 +73,7 @@ public class almirage : MonoBehaviour
     {
         switch (col1.gameObject.tag)
         {
-            case "":
+            case "almirage":
                 FlagManager.Instance.flags[70] = true;
                 Debug.Log("フラグ70立ったよ");
                 Destroy(gameObject);

@@ -71,7 +71,7 @@ public class blazeburner : MonoBehaviour
     {
         switch(col1.gameObject.tag)
         {
-            case "":
+            case "blazeburner":
                 FlagManager.Instance.flags[41] = true;
                 Debug.Log("フラグ41立ったよ");
                 Destroy(gameObject);

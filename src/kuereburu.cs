@@ -72,7 +72,7 @@ public class kuereburu : MonoBehaviour
     {
         switch (col1.gameObject.tag)
         {
-            case "":
+            case "kuereburu":
                 FlagManager.Instance.flags[70] = true;
                 Debug.Log("フラグ70立ったよ");
                 Destroy(gameObject);

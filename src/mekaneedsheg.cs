@@ -70,7 +70,7 @@ public class mekaneedsheg : MonoBehaviour
     {
         switch(col1.gameObject.tag)
         {
-            case "":
+            case "mekaneedsheg":
                 FlagManager.Instance.flags[70] = true;
                 Debug.Log("フラグ70立ったよ");
                 Destroy(gameObject);

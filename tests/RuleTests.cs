@@ -12,14 +12,25 @@ public class RuleTests : SceneTest
     [InlineData("flamburn", "toriri", 7)]
     [InlineData("nekota", "dorakiti", -1)]
     [InlineData("flamburn", "bit", -1)]
+    [InlineData("blazeburner", "blazeburner", 41)]
+    [InlineData("almirage", "almirage", 70)]
+    [InlineData("kuereburu", "kuereburu", 70)]
+    [InlineData("mekaneedsheg", "mekaneedsheg", 70)]
     public void PartnerTagPicksTheFusionFlag_AnotherTagChangesNothing(string monster, string partner, int flag)
     {
         var body = Body(monster, 0, 0);
-        if (monster == "nekota") body.AddComponent<nekota>();
-        else body.AddComponent<flamburn>();
+        _ = monster switch
+        {
+            "nekota" => body.AddComponent<nekota>(),
+            "flamburn" => body.AddComponent<flamburn>(),
+            "blazeburner" => body.AddComponent<blazeburner>(),
+            "almirage" => body.AddComponent<almirage>(),
+            "kuereburu" => body.AddComponent<kuereburu>(),
+            _ => (MonoBehaviour)body.AddComponent<mekaneedsheg>(),
+        };
         Body(partner, 0, 0);
         Play(1);
-        foreach (int f in new[] { 5, 6, 7, 40, 41 }) Assert.Equal(f == flag, Flags[f]);
+        foreach (int f in new[] { 5, 6, 7, 40, 41, 70 }) Assert.Equal(f == flag, Flags[f]);
         Assert.Equal(flag < 0, GameObject.Find(monster) == body);
     }
 }
